@@ -108,11 +108,8 @@ public class Highscores : MonoBehaviour {
                    potvrdi_odgovor.lv9_score + potvrdi_odgovor.lv10_score;
 
 
-        name.text = potvrdi_odgovor.name;
-       
-
-        // Names under 5 characters are refused and only an OK button is shown, which returns
-        // through OK().
+        // The typed name is what is checked, uploaded and saved. Names under 5 characters are
+        // refused and only an OK button is shown, which returns through OK().
         if (name.text.Length < 5)
         {
             // prikazuje se labela poruka sa tekstom
