@@ -92,6 +92,7 @@ public class klik_icon : MonoBehaviour
             zemlja_iz_koje_je_klub.text = zemlja_za_pomoc;
             unesen_odgovor.text = string.Empty;
             // Read before the panel moves in, so the counter label shows this club's count.
+            potvrdi_odgovor.brojac_netacnih = 0;
             brojac_netacnih_odgovora_za_svaki_klub = potvrdi_odgovor.netacni_odgovori();
             audio_kontroler.aktiviraj_panel_ukucaj_zvuk();
 
@@ -110,23 +111,24 @@ public class klik_icon : MonoBehaviour
             }
 
 
-            // Each pass overwrites the flag, so only the last list entry decides it; a match
-            // earlier in the list does not stay set.
+            // A match anywhere in the list sets the flag and ends the loop; with no match the
+            // flag is cleared.
             for (int i = 0; i < pomocna_lista.Count; i++)//KORISCEN PANEL
             {
                 if (pomocna_lista[i].polje_kluba_koji_je_koristio_panel == tacan_odgovor_naPanelu.text)
                 {
                     potvrdi_odgovor._koriscen_panel = true;
+                    break;
                 }
                 else { potvrdi_odgovor._koriscen_panel = false; }
             }
-            // Same rule as above: only the last tips entry decides the flag, and an empty list
-            // leaves the earlier value.
+            // Same rule as above; an empty list leaves the earlier value.
             for (int i = 0; i < pomocna_lista_tips.Count; i++)//KORISCEN TIPS
             {
                 if (pomocna_lista_tips[i].polje_kluba_koje_je_koristio_tips == tacan_odgovor_naPanelu.text)
                 {
                     potvrdi_odgovor._koriscen_tips = true;
+                    break;
                 }
                 else { potvrdi_odgovor._koriscen_tips = false; }
             }

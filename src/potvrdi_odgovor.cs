@@ -415,14 +415,13 @@ public class potvrdi_odgovor : MonoBehaviour {
 				if (brojac_netacnih!=0 && (lista_aktivna.iskoriscena_lista || pomoc_aktivna.text.Length != 0 || _koriscen_panel || _koriscen_tips)) {
 				score += 100-brojac_netacnih*2;	
 				}
-			// Neither this block nor the next one excludes the other or the ones above. When more
-			// than one block matches, each adds its points to the score.
+			// Of this block and the next one only one adds, so help used on a first try gives 100.
 			if (brojac_netacnih == 0 && (lista_aktivna.iskoriscena_lista || _koriscen_panel)&&( pomoc_aktivna.text.Length == 0 || !_koriscen_tips)) {
 
 				score += 100;
 				 //OVO SAM STAVIO AKO JE AUTOMATKI OTVORIO PANEL I AKOI JOS PRITISE NEBITNO DA LI SU UPOTREBLJENI TIPS ILI NE DOBILICE KO KSTO 100 SCORE UVEK
 			}
-				if (brojac_netacnih == 0 && (!lista_aktivna.iskoriscena_lista || !_koriscen_panel)&&( pomoc_aktivna.text.Length != 0 || _koriscen_tips)) {
+				else if (brojac_netacnih == 0 && (!lista_aktivna.iskoriscena_lista || !_koriscen_panel)&&( pomoc_aktivna.text.Length != 0 || _koriscen_tips)) {
 
 					score += 100;
 				}

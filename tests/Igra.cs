@@ -1,8 +1,11 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -15,17 +18,17 @@ using Xunit;
 /// <summary>Plays the game through the host, on a fresh data folder and fresh static state.</summary>
 public static class Igra
 {
+    static Dictionary<FieldInfo, object> pocetne;
+
     /// <summary>A new data folder and the scripts' static fields as at a new start.</summary>
     public static string Nova()
     {
-        foreach (Type t in typeof(potvrdi_odgovor).Assembly.GetTypes())
+        pocetne ??= typeof(potvrdi_odgovor).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition)
+            .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+            .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+        foreach (var (polje, vrednost) in pocetne)
         {
-            if (t.Name.Contains("<") || t.IsGenericTypeDefinition) continue;
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-            {
-                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            }
-            t.TypeInitializer?.Invoke(null, null);
+            polje.SetValue(null, vrednost is IList ? Activator.CreateInstance(polje.FieldType) : vrednost);
         }
         Advertisement.result = ShowResult.Finished;
         string folder = Path.Combine(Path.GetTempPath(), "logo-quiz-tests", Guid.NewGuid().ToString("N"));
