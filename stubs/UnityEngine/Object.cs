@@ -250,18 +250,17 @@ namespace UnityEngine
 
         public Rect rect
         {
-            get { return new Rect(sizeDelta.x, sizeDelta.y); }
+            get { return new Rect(sizeDelta.x); }
         }
     }
 
     public struct Rect
     {
-        public float width, height;
+        public float width;
 
-        public Rect(float width, float height)
+        public Rect(float width)
         {
             this.width = width;
-            this.height = height;
         }
     }
 }
