@@ -56,13 +56,12 @@ public class ChooserTests
     }
 
     [Fact]
-    public void Chooser_opens_on_the_last_level_page_and_pages_by_arrows_and_swipe()
+    public void Chooser_pages_by_arrows_and_swipe_within_its_five_pages()
     {
         Pokreni(Nova());
-        menu_chouser_level_scroll.aktivan_level = "LEVEL 5";
         Igraj("click Button_Play");
-        Assert.Equal(-1600f, X("Panel_Skroll"), 0);
-        Igraj("click Button_Right", "click Button_Right", "click Button_Right");
+        Assert.Equal(0f, X("Panel_Skroll"), 0);
+        Igraj("click Button_Right", "click Button_Right", "click Button_Right", "click Button_Right", "click Button_Right");
         Assert.Equal(-3200f, X("Panel_Skroll"), 0);
         Igraj("click Button_Left");
         Assert.Equal(-2400f, X("Panel_Skroll"), 0);

@@ -36,19 +36,19 @@ public class LevelTests
     }
 
     [Fact]
-    public void Level_screen_shows_title_progress_and_goes_back_to_its_page()
+    public void Level_screen_shows_title_progress_and_goes_back_to_its_chooser_page()
     {
         string folder = Nova();
-        Sacuvaj(() => { potvrdi_odgovor.lv1_score = 22; potvrdi_odgovor.lv2_score = 20; potvrdi_odgovor.lv3_score = 9; });
+        Sacuvaj(() => { potvrdi_odgovor.lv1_score = 22; potvrdi_odgovor.lv2_score = 20; potvrdi_odgovor.lv3_score = 18; potvrdi_odgovor.lv4_score = 16; potvrdi_odgovor.lv5_score = 9; });
         Pokreni(folder);
-        Igraj("click Button_Play", "click LEVEL 3");
-        Assert.Equal("level3", SceneManager.activeScene);
-        Assert.Equal("LEVEL 3", Tekst("Naslov_Nivoa"));
-        Assert.Equal("YOU NEED ONLY 9 SOLVED LOGOS TO UNLOCK LEVEL 4", Tekst("Label_preostalo"));
-        Assert.Equal(400f, GameObject.Find("Maska_progresBar").transform.sizeDelta.x, 2);
+        Igraj("click Button_Play", "click LEVEL 5");
+        Assert.Equal("level5", SceneManager.activeScene);
+        Assert.Equal("LEVEL 5", Tekst("Naslov_Nivoa"));
+        Assert.Equal("YOU NEED ONLY 6 SOLVED LOGOS TO UNLOCK LEVEL 6", Tekst("Label_preostalo"));
+        Assert.Equal(480f, GameObject.Find("Maska_progresBar").transform.sizeDelta.x, 2);
         Igraj("click Button_Back_Level");
         Assert.Equal("menu_level", SceneManager.activeScene);
-        Assert.Equal(-800f, X("Panel_Skroll"), 0);
+        Assert.Equal(-1600f, X("Panel_Skroll"), 0);
     }
 
     [Fact]
