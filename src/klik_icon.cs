@@ -111,8 +111,8 @@ public class klik_icon : MonoBehaviour
             }
 
 
-            // A match anywhere in the list sets the flag and ends the loop; with no match the
-            // flag is cleared.
+            // A match anywhere in the list sets the flag and ends the loop; a list with no match
+            // clears it, and an empty list leaves the earlier value.
             for (int i = 0; i < pomocna_lista.Count; i++)//KORISCEN PANEL
             {
                 if (pomocna_lista[i].polje_kluba_koji_je_koristio_panel == tacan_odgovor_naPanelu.text)
@@ -122,7 +122,7 @@ public class klik_icon : MonoBehaviour
                 }
                 else { potvrdi_odgovor._koriscen_panel = false; }
             }
-            // Same rule as above; an empty list leaves the earlier value.
+            // Same rule as above.
             for (int i = 0; i < pomocna_lista_tips.Count; i++)//KORISCEN TIPS
             {
                 if (pomocna_lista_tips[i].polje_kluba_koje_je_koristio_tips == tacan_odgovor_naPanelu.text)

@@ -97,9 +97,8 @@ namespace UnityEngine
         {
             if (obj is GameObject go)
             {
-                go.transform.parent = null;
-                SceneManager.roots.Remove(go);
                 go.destroyed = true;
+                go.transform.parent = null;
             }
         }
     }

@@ -28,14 +28,12 @@ namespace UnityEngine.SceneManagement
         {
             Time.sada += Time.deltaTime;
             List<MonoBehaviour> sve = Ponasanja();
+            // Where is read as the loop goes, so a Start that hides an object keeps its Start back.
             foreach (MonoBehaviour b in sve.Where(b => b.gameObject.activeInHierarchy && b.enabled && !b.started))
             {
-                if (b.gameObject.activeInHierarchy)
-                {
-                    Probudi(b);
-                    b.started = true;
-                    b.Pozovi("Start");
-                }
+                Probudi(b);
+                b.started = true;
+                b.Pozovi("Start");
             }
             foreach (MonoBehaviour b in sve.Where(b => b.started))
             {
