@@ -12,6 +12,14 @@ public class MenuTests
 {
     static readonly string[] GlavnaDugmad = { "Button_Play", "Button_Highscores", "Button_Rules", "Button_How_To_Play", "Button_Statistics", "Button_Earn_Coins" };
 
+    static void SlobodniNovcici(Action postavi)
+    {
+        string folder = Nova();
+        Sacuvaj(postavi);
+        Pokreni(folder);
+        Igraj("click Button_Earn_Coins");
+    }
+
     [Fact]
     public void Main_menu_shows_saved_coins_and_score_and_exit_ends_the_game()
     {
@@ -99,15 +107,12 @@ public class MenuTests
     [Fact]
     public void A_finished_ad_gives_five_coins_and_locks_the_ad_button_for_an_hour()
     {
-        string folder = Nova();
-        Sacuvaj(() => potvrdi_odgovor.coins = 12);
-        Pokreni(folder);
-        Igraj("click Button_Earn_Coins");
+        SlobodniNovcici(() => potvrdi_odgovor.coins = 12);
         Assert.Empty(GlavnaDugmad.Where(Aktivan));
         Igraj("click Button_EarnCoins");
         Assert.Equal("17", Tekst("Coins_Label_Int"));
         Assert.Equal("CONGRATULATION, YOU EARNED 5 COINS", Tekst("Labela_Poruka_Ads"));
-        string sacuvano = File.ReadAllText(Path.Combine(folder, "score.dat"));
+        string sacuvano = File.ReadAllText(Path.Combine(Application.persistentDataPath, "score.dat"));
         Assert.Contains("<coins>17</coins>", sacuvano);
         Assert.Contains("<_vreme_snimanja>" + DateTime.Now.ToString("yyyy-MM-dd"), sacuvano);
         Igraj("click Button_OK_Ads");
@@ -126,10 +131,7 @@ public class MenuTests
     [Fact]
     public void A_skipped_or_failed_ad_only_says_so()
     {
-        string folder = Nova();
-        Sacuvaj(() => potvrdi_odgovor.coins = 12);
-        Pokreni(folder);
-        Igraj("click Button_Earn_Coins");
+        SlobodniNovcici(() => potvrdi_odgovor.coins = 12);
         foreach (var (rezultat, poruka) in new[] { (ShowResult.Skipped, "SORRY, YOU MUST WATCH FULL VIDEO TO EARN 5 COINS"),
             (ShowResult.Failed, "SORRY, VIDEO FAILD, CHECK INTERNET CONNECTION OR TRY AGAIN") })
         {
@@ -144,10 +146,7 @@ public class MenuTests
     [Fact]
     public void An_ad_saved_under_an_hour_ago_keeps_the_button_locked_at_start()
     {
-        string folder = Nova();
-        Sacuvaj(() => potvrdi_odgovor._vreme_snimanja = DateTime.Now.AddMinutes(-10));
-        Pokreni(folder);
-        Igraj("click Button_Earn_Coins");
+        SlobodniNovcici(() => potvrdi_odgovor._vreme_snimanja = DateTime.Now.AddMinutes(-10));
         Assert.False(Host.Click("Button_EarnCoins"));
         Assert.False(GameObject.Find("Leva_ruka").GetComponent<Image>().enabled);
         Igraj("wait 3000");
