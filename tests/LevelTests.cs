@@ -99,7 +99,7 @@ public class LevelTests
     {
         Nivo1();
         Odgovori("JUVENTUS", "juventus");
-        Assert.Equal("JUVENTUS", GameObject.Find("Polje_Text").GetComponent<Text>().text);
+        Assert.Equal("JUVENTUS", Tekst("Polje_Text"));
         Igraj("wait 1");
         Assert.Equal(120, potvrdi_odgovor.score);
         Assert.Equal(1, potvrdi_odgovor.perfektni);
