@@ -329,7 +329,7 @@ public class potvrdi_odgovor : MonoBehaviour {
 				Bonus_Score_Animation.text= "+100";
 
 		}
-			if (brojac_netacnih == 0 && (!lista_aktivna.iskoriscena_lista || !_koriscen_panel)&&( pomoc_aktivna.text.Length != 0 || _koriscen_tips)) {
+			if (brojac_netacnih == 0 && ( pomoc_aktivna.text.Length != 0 || _koriscen_tips)) {
 				Bonus_Score_Animation.text= "+100";
 
 		
@@ -421,7 +421,7 @@ public class potvrdi_odgovor : MonoBehaviour {
 				score += 100;
 				 //OVO SAM STAVIO AKO JE AUTOMATKI OTVORIO PANEL I AKOI JOS PRITISE NEBITNO DA LI SU UPOTREBLJENI TIPS ILI NE DOBILICE KO KSTO 100 SCORE UVEK
 			}
-				else if (brojac_netacnih == 0 && (!lista_aktivna.iskoriscena_lista || !_koriscen_panel)&&( pomoc_aktivna.text.Length != 0 || _koriscen_tips)) {
+				else if (brojac_netacnih == 0 && ( pomoc_aktivna.text.Length != 0 || _koriscen_tips)) {
 
 					score += 100;
 				}

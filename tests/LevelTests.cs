@@ -130,6 +130,10 @@ public class LevelTests
     public void Help_on_a_first_try_gives_100_also_with_a_hint_and_the_list()
     {
         Nivo1(coins: 10);
+        Igraj("click MANCHESTER UNITED", "click Button_PonudjeniOdgovori", "click Panel_Close", "click Button_Pomoc", "click POMOC5", "click DUGME_BACK");
+        Igraj("click MANCHESTER UNITED");
+        Assert.Equal(100, Dobitak(() => Igraj("click Button_PonudjeniOdgovori", "click MANCHESTER UNITED", "click Button_Pomoc", "click POMOC5"), "MANCHESTER UNITED"));
+        Assert.Equal("+100", Tekst("Bonus_Score"));
         Igraj("click JUVENTUS");
         Assert.Equal(100, Dobitak(() => Igraj("click Button_PonudjeniOdgovori", "click JUVENTUS", "click Button_Pomoc", "click POMOC5")));
         Igraj("click BAYERN MUNICH");
