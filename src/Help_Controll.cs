@@ -43,9 +43,9 @@ public class Help_Controll : MonoBehaviour {
                 start = false;
                 desna_granica_X_ose = 0;
                 _help_panel.anchoredPosition = new Vector2(desna_granica_X_ose, 0);
-                // RESETUJ clears both flags and sets both positions back to -800, which also stops
-                // the other panel if it is still sliding.
-                RESETUJ();
+                // Only this panel's start point goes back to -800, so the other panel, if it is
+                // still sliding, goes on.
+                desna_granica_X_ose = -800f;
             }
 
         }
@@ -61,7 +61,7 @@ public class Help_Controll : MonoBehaviour {
                 start_rules = false;
                 desna_granica_x_ose_rules = 0;
                 _rules_panel.anchoredPosition = new Vector2(desna_granica_x_ose_rules, 0);
-                RESETUJ();
+                desna_granica_x_ose_rules = -800f;
             }
 
         }

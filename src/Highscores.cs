@@ -249,13 +249,15 @@ public class Highscores : MonoBehaviour {
 
 
         paneli_za_highscore =  GameObject.FindGameObjectsWithTag("hslist"); // setuju se aktivni panele
-        // Rows are matched by index across these tag lookups, so every row must hold exactly one
-        // object of each tag.
-        id_button = GameObject.FindGameObjectsWithTag("hs_id");
-        name_button = GameObject.FindGameObjectsWithTag("hs_name");
-        score_button = GameObject.FindGameObjectsWithTag("hs_score");
-        percent_button = GameObject.FindGameObjectsWithTag("hs_percent");
-        vreme_button = GameObject.FindGameObjectsWithTag("hs_date");
+        // The tag lookup has no set order, so the rows are put in the order they stand in the
+        // list, and each field is taken from its own row; every row must hold one object of each
+        // tag.
+        System.Array.Sort(paneli_za_highscore, (a, b) => a.transform.GetSiblingIndex().CompareTo(b.transform.GetSiblingIndex()));
+        id_button = System.Array.ConvertAll(paneli_za_highscore, red => Polje(red, "hs_id"));
+        name_button = System.Array.ConvertAll(paneli_za_highscore, red => Polje(red, "hs_name"));
+        score_button = System.Array.ConvertAll(paneli_za_highscore, red => Polje(red, "hs_score"));
+        percent_button = System.Array.ConvertAll(paneli_za_highscore, red => Polje(red, "hs_percent"));
+        vreme_button = System.Array.ConvertAll(paneli_za_highscore, red => Polje(red, "hs_date"));
 
         //----------------------------------------------------------------------------------------------------
 
@@ -301,6 +303,11 @@ public class Highscores : MonoBehaviour {
     }
 
 
+
+    static GameObject Polje(GameObject red, string tag)
+    {
+        return System.Array.Find(red.GetComponentsInChildren<Transform>(), t => t.gameObject.tag == tag).gameObject;
+    }
 
     public void Klik_BACK()
     {

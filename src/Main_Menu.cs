@@ -126,14 +126,14 @@ public class Main_Menu : MonoBehaviour
             desna_granica_X_ose = desna_granica_X_ose - Xbrzina * Time.deltaTime;
             _help_panel.anchoredPosition = new Vector2(desna_granica_X_ose, 0);
 
-            // Each panel stops exactly at 0; RESETUJ then resets all four panels, not only the one
-            // that finished.
+            // Each panel stops exactly at 0 and sets back only its own start point, so a panel
+            // still sliding in goes on.
             if (desna_granica_X_ose >= 0)
             {
                 start = false;
                 desna_granica_X_ose = 0;
                 _help_panel.anchoredPosition = new Vector2(desna_granica_X_ose, 0);
-                RESETUJ();
+                desna_granica_X_ose = -800f;
             }
 
         }
@@ -149,7 +149,7 @@ public class Main_Menu : MonoBehaviour
                 start_rules = false;
                 desna_granica_x_ose_rules = 0;
                 _rules_panel.anchoredPosition = new Vector2(desna_granica_x_ose_rules, 0);
-                RESETUJ();
+                desna_granica_x_ose_rules = -800f;
             }
 
         }
@@ -165,7 +165,7 @@ public class Main_Menu : MonoBehaviour
                 start_statistics = false;
                 desna_granica_x_ose_statistics = 0;
                 _statistic_panel.anchoredPosition = new Vector2(desna_granica_x_ose_statistics, 0);
-                RESETUJ();
+                desna_granica_x_ose_statistics = -800f;
             }
 
 
@@ -182,7 +182,7 @@ public class Main_Menu : MonoBehaviour
                 start_highscore = false;
                 desna_granica_x_ose_highscore = 0;
                 _highscore_panel.anchoredPosition = new Vector2(desna_granica_x_ose_highscore, 0);
-                RESETUJ();
+                desna_granica_x_ose_highscore = -800f;
             }
 
 
@@ -279,8 +279,7 @@ public class Main_Menu : MonoBehaviour
 
 
     /// <summary>
-    /// Resets all four slide states together, so a panel still moving when another finishes is
-    /// stopped at -800.
+    /// Resets all four slide states together.
     /// </summary>
     public void RESETUJ()
     {

@@ -82,12 +82,13 @@ public class Scroll_Panel_Button : MonoBehaviour {
 
         iskoriscena_lista = true;
 
-        // Picks up every object tagged "dugme", in no set order. Names are assigned by index, so
-        // the tag count must not exceed the number of names, or the indexing throws.
+        // Picks up every object tagged "dugme", in no set order, and puts them in the order they
+        // stand in the list. Names are assigned by index, so the tag count must not exceed the
+        // number of names, or the indexing throws.
         dugmici = GameObject.FindGameObjectsWithTag("dugme");
+        Array.Sort(dugmici, (a, b) => a.transform.GetSiblingIndex().CompareTo(b.transform.GetSiblingIndex()));
        
-        // Sorting alphabetically means the labels read in name order, whatever order the buttons
-        // are found in.
+        // Sorting alphabetically means the labels read in name order down the list.
         Array.Sort(niz_imena_dugmica);
 
         for (int i = 0; i < dugmici.Length; i++)

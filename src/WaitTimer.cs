@@ -36,9 +36,9 @@ public class WaitTimer : MonoBehaviour
         Debug.Log("snimljen datum je :     " + potvrdi_odgovor._vreme_snimanja.ToString());
         Debug.Log("trenutno vreme paljenja aplikacije>    " + DateTime.Now.ToString());
 
-        // Seconds since the saved time; a default DateTime gives a huge value, so the button
-        // unlocks at once.
-        _razlika  = (int)(DateTime.Now - _snimljen_datum).TotalSeconds;
+        // Seconds since the saved time, at most 3600 so that the int holds it; a default DateTime
+        // gives a huge value, so the button unlocks at once.
+        _razlika  = (int)Math.Min((DateTime.Now - _snimljen_datum).TotalSeconds, 3600);
 
         if (_razlika  < 3600)
         {

@@ -57,8 +57,8 @@ public class pomoc1 : MonoBehaviour
         // space; a leading, trailing or double space adds an empty entry.
         broj_reci = odgovor.text.Split(' ');
 
-        // Runs before the coin check, so it happens even when the player cannot afford the hint.
-        potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
+        // Recorded only when the player can afford the hint.
+        if (potvrdi_odgovor.coins >= 1) potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
 
         // Costs 1 coin. Only counts of 1 to 4 words are handled; with five or more words nothing
         // is shown and no coins are taken.
@@ -115,7 +115,6 @@ public class pomoc1 : MonoBehaviour
 
     public void POMOC1()
     {
-        potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
         inkorekt_sprajt.SetActive(false);
 
         // Costs 2 coins: reveals first and last letters, with dashes for the hidden ones.
@@ -126,6 +125,7 @@ public class pomoc1 : MonoBehaviour
 
         else
         {
+            potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
             // Clears crtice before it is built again; without this the dashes from an earlier hint
             // would be prepended and the Remove offsets would no longer line up with the answer.
             RESETUJ_POMOC();
@@ -179,7 +179,6 @@ public class pomoc1 : MonoBehaviour
 
     public void POMOC2()
     {
-        potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
         inkorekt_sprajt.SetActive(false);
 
         // Costs 3 coins: reveals the first three letters.
@@ -192,6 +191,7 @@ public class pomoc1 : MonoBehaviour
 
         else
         {
+            potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
             RESETUJ_POMOC();
 
             duzina_stringa = odgovor.text.Length;
@@ -233,7 +233,6 @@ public class pomoc1 : MonoBehaviour
     }
     public void POMOC3()
     {
-        potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
         inkorekt_sprajt.SetActive(false);
 
         // Costs 2 coins: reveals the last three letters.
@@ -244,6 +243,7 @@ public class pomoc1 : MonoBehaviour
 
         else
         {
+            potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
             RESETUJ_POMOC();
 
             duzina_stringa = odgovor.text.Length;
@@ -287,7 +287,6 @@ public class pomoc1 : MonoBehaviour
     }
     public void POMOC4()
     {
-        potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
         inkorekt_sprajt.SetActive(false);
 
         // Costs 5 coins and shows the full answer. It does not call RESETUJ_POMOC, because the
@@ -298,6 +297,7 @@ public class pomoc1 : MonoBehaviour
         }
         else
         {
+            potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
             duzina_stringa = odgovor.text.Length;
             tmp = odgovor.text;
 
@@ -316,7 +316,6 @@ public class pomoc1 : MonoBehaviour
 
     public void POMOC5()
     {
-        potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
         inkorekt_sprajt.SetActive(false);
 
         // Costs 1 coin: shows the club's country, read from the Country_Tip label.
@@ -328,6 +327,7 @@ public class pomoc1 : MonoBehaviour
 
         else
         {
+            potvrdi_odgovor.SAVE_DATA_DALIJEKORISCEN_TIPS();
             zemlja = zemlja_kluba.text;
 
             pomocni_odgovor.text = "CLUB COMES FROM " + zemlja;

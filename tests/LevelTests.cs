@@ -143,11 +143,15 @@ public class LevelTests
     [Fact]
     public void Help_saved_for_a_club_counts_wherever_it_stands_in_the_list()
     {
-        Nivo1();
+        Nivo1(coins: 2);
         Igraj("click JUVENTUS", "click Button_PonudjeniOdgovori", "click Panel_Close", "click DUGME_BACK");
         Igraj("click BAYERN MUNICH", "click Button_PonudjeniOdgovori", "click Panel_Close", "click DUGME_BACK");
         Igraj("click JUVENTUS");
         Assert.Equal(100, Dobitak(() => { }));
+        Igraj("click MANCHESTER UNITED", "click Button_Pomoc", "click POMOC5", "click DUGME_BACK");
+        Igraj("click BAYERN MUNICH", "click Button_Pomoc", "click POMOC5", "click DUGME_BACK");
+        Igraj("click MANCHESTER UNITED");
+        Assert.Equal(100, Dobitak(() => { }, "manchester united"));
     }
 
     [Fact]

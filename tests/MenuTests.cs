@@ -102,6 +102,11 @@ public class MenuTests
         Assert.Equal(0f, X("Rules_Panel"));
         Igraj("click Button_Back_Rules");
         Assert.Equal(-800f, X("Rules_Panel"));
+
+        Host.Click("Button_How_To_Play");
+        Host.Wait(0.2f);
+        Igraj("click Button_Rules");
+        Assert.Equal(0f, X("Rules_Panel"));
     }
 
     [Fact]

@@ -236,6 +236,12 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The place among its parent's children, or among the scene's roots.</summary>
+        public int GetSiblingIndex()
+        {
+            return roditelj != null ? roditelj.children.IndexOf(this) : SceneManager.roots.IndexOf(gameObject);
+        }
+
         public void Rotate(Vector3 eulers)
         {
             eulerAngles = eulerAngles + eulers;
