@@ -96,7 +96,7 @@ public class potvrdi_odgovor : MonoBehaviour {
 	/// <summary>
 	/// This is the full width of the progress bar when a level is complete.
 	/// </summary>
-	private float _velicina_progres_bara_jedna_jedinica = 800f;
+	private float _puna_velicina_progres_bara = 800f;
 
 	// Use this for initialization
 
@@ -174,12 +174,12 @@ public class potvrdi_odgovor : MonoBehaviour {
 			curent_Level_score_int.text = lv1_score.ToString ();
 			if (lv1_score < 22) {
 				preostalo_do_otkljucavanja_int.text = "YOU NEED ONLY " + (22 - lv1_score).ToString () + " SOLVED LOGOS TO UNLOCK LEVEL 2";
-				// The bar width is 800 / threshold * solved, using float division because the unit
-				// is a float. For example, 11 of 22 on level 1 gives a width of 400. At or above
-				// the threshold it is fixed at 800.
-				_progres_bar.sizeDelta = new Vector2 (_velicina_progres_bara_jedna_jedinica / 22 * (lv1_score), 30);
+				// The bar width is 800 / threshold * solved, using float division because the full width
+				// is a float. For example, 11 of 22 on level 1 gives a width of 400. At or above the
+				// threshold it is fixed at 800.
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara / 22 * (lv1_score), 30);
 				} else {
-				_progres_bar.sizeDelta = new Vector2 (800, 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara, 30);
 				preostalo_do_otkljucavanja_int.text = "YOU HAVE UNLOCKED LEVEL 2";
 			}
 
@@ -189,9 +189,9 @@ public class potvrdi_odgovor : MonoBehaviour {
 			curent_Level_score_int.text = lv2_score.ToString ();
 			if (lv2_score < 20) {
 				preostalo_do_otkljucavanja_int.text = "YOU NEED ONLY " + (20 - lv2_score).ToString () + " SOLVED LOGOS TO UNLOCK LEVEL 3";
-				_progres_bar.sizeDelta = new Vector2 (_velicina_progres_bara_jedna_jedinica / 20 * (lv2_score), 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara / 20 * (lv2_score), 30);
 			} else {
-				_progres_bar.sizeDelta = new Vector2 (800, 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara, 30);
 				preostalo_do_otkljucavanja_int.text = "YOU HAVE UNLOCKED LEVEL 3";
 			}
 
@@ -201,9 +201,9 @@ public class potvrdi_odgovor : MonoBehaviour {
 			curent_Level_score_int.text = lv3_score.ToString ();
 			if (lv3_score < 18) {
 				preostalo_do_otkljucavanja_int.text = "YOU NEED ONLY " + (18 - lv3_score).ToString () + " SOLVED LOGOS TO UNLOCK LEVEL 4";
-				_progres_bar.sizeDelta = new Vector2 (_velicina_progres_bara_jedna_jedinica / 18 * (lv3_score), 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara / 18 * (lv3_score), 30);
 			} else {
-				_progres_bar.sizeDelta = new Vector2 (800, 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara, 30);
 				preostalo_do_otkljucavanja_int.text = "YOU HAVE UNLOCKED LEVEL 4";
 			}
 
@@ -213,9 +213,9 @@ public class potvrdi_odgovor : MonoBehaviour {
 			curent_Level_score_int.text = lv4_score.ToString ();
 			if (lv4_score < 16) {
 				preostalo_do_otkljucavanja_int.text = "YOU NEED ONLY " + (16 - lv4_score).ToString () + " SOLVED LOGOS TO UNLOCK LEVEL 5";
-				_progres_bar.sizeDelta = new Vector2 (_velicina_progres_bara_jedna_jedinica / 16 * (lv4_score), 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara / 16 * (lv4_score), 30);
 			} else {
-				_progres_bar.sizeDelta = new Vector2 (800, 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara, 30);
 				preostalo_do_otkljucavanja_int.text = "YOU HAVE UNLOCKED LEVEL 5";
 			}
 
@@ -225,9 +225,9 @@ public class potvrdi_odgovor : MonoBehaviour {
 			curent_Level_score_int.text = lv5_score.ToString ();
 			if (lv5_score < 15) {
 				preostalo_do_otkljucavanja_int.text = "YOU NEED ONLY " + (15 - lv5_score).ToString () + " SOLVED LOGOS TO UNLOCK LEVEL 6";
-				_progres_bar.sizeDelta = new Vector2 (_velicina_progres_bara_jedna_jedinica / 15 * (lv5_score), 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara / 15 * (lv5_score), 30);
 			} else {
-				_progres_bar.sizeDelta = new Vector2 (800, 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara, 30);
 				preostalo_do_otkljucavanja_int.text = "YOU HAVE UNLOCKED LEVEL 6";
 			}
 
@@ -237,9 +237,9 @@ public class potvrdi_odgovor : MonoBehaviour {
 			curent_Level_score_int.text = lv6_score.ToString ();
 			if (lv6_score < 14) {
 				preostalo_do_otkljucavanja_int.text = "YOU NEED ONLY " + (14 - lv6_score).ToString () + " SOLVED LOGOS TO UNLOCK LEVEL 7";
-				_progres_bar.sizeDelta = new Vector2 (_velicina_progres_bara_jedna_jedinica / 14 * (lv6_score), 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara / 14 * (lv6_score), 30);
 			} else {
-				_progres_bar.sizeDelta = new Vector2 (800, 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara, 30);
 				preostalo_do_otkljucavanja_int.text = "YOU HAVE UNLOCKED LEVEL 7";
 
 			}
@@ -250,9 +250,9 @@ public class potvrdi_odgovor : MonoBehaviour {
 			curent_Level_score_int.text = lv7_score.ToString ();
 			if (lv7_score < 13) {
 				preostalo_do_otkljucavanja_int.text = "YOU NEED ONLY " + (13 - lv7_score).ToString () + " SOLVED LOGOS TO UNLOCK LEVEL 8";
-				_progres_bar.sizeDelta = new Vector2 (_velicina_progres_bara_jedna_jedinica / 13 * (lv7_score), 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara / 13 * (lv7_score), 30);
 			} else {
-				_progres_bar.sizeDelta = new Vector2 (800, 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara, 30);
 				preostalo_do_otkljucavanja_int.text = "YOU HAVE UNLOCKED LEVEL 8";
 			}
 
@@ -262,9 +262,9 @@ public class potvrdi_odgovor : MonoBehaviour {
 			curent_Level_score_int.text = lv8_score.ToString ();
 			if (lv8_score < 12) {
 				preostalo_do_otkljucavanja_int.text = "YOU NEED ONLY " + (12 - lv8_score).ToString () + " SOLVED LOGOS TO UNLOCK LEVEL 9";
-				_progres_bar.sizeDelta = new Vector2 (_velicina_progres_bara_jedna_jedinica / 12 * (lv8_score), 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara / 12 * (lv8_score), 30);
 			} else {
-				_progres_bar.sizeDelta = new Vector2 (800, 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara, 30);
 				preostalo_do_otkljucavanja_int.text = "YOU HAVE UNLOCKED LEVEL 9";
 			}
 
@@ -274,9 +274,9 @@ public class potvrdi_odgovor : MonoBehaviour {
 			curent_Level_score_int.text = lv9_score.ToString ();
 			if (lv9_score < 11) {
 				preostalo_do_otkljucavanja_int.text = "YOU NEED ONLY " + (11 - lv9_score).ToString () + " SOLVED LOGOS TO UNLOCK LEVEL 10";
-				_progres_bar.sizeDelta = new Vector2 (_velicina_progres_bara_jedna_jedinica / 11 * (lv9_score), 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara / 11 * (lv9_score), 30);
 			} else {
-				_progres_bar.sizeDelta = new Vector2 (800, 30);
+				_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara, 30);
 				preostalo_do_otkljucavanja_int.text = "YOU HAVE UNLOCKED LEVEL 10";
 			}
 
@@ -284,7 +284,7 @@ public class potvrdi_odgovor : MonoBehaviour {
 		} else if (Activ_level.text == "LEVEL 10") {
 			curent_Level_score_int.text = lv10_score.ToString ();
 			preostalo_do_otkljucavanja_int.text = "NO MORE LEVELS TO UNLOCK";
-			_progres_bar.sizeDelta = new Vector2 (800, 30);
+			_progres_bar.sizeDelta = new Vector2 (_puna_velicina_progres_bara, 30);
 		}
 
 
@@ -316,13 +316,13 @@ public class potvrdi_odgovor : MonoBehaviour {
 		if(brojac_netacnih!=0 && !lista_aktivna.iskoriscena_lista && pomoc_aktivna.text.Length == 0 && !_koriscen_panel && !_koriscen_tips){
 			// Uses the same formula as the score added on a correct answer with no help used: 120
 			// - wrong*2 - 8. With 3 wrong tries the label reads "+106".
-			Bonus_Score_Animation.text= ("+" + (120-brojac_netacnih * 2-8)).ToString();
+			Bonus_Score_Animation.text= "+" + (120-brojac_netacnih * 2-8);
 		}
 
 		if (brojac_netacnih != 0 && (lista_aktivna.iskoriscena_lista || pomoc_aktivna.text.Length != 0 || _koriscen_panel || _koriscen_tips)) {
 			// When some help was used, the bonus is 100 - wrong*2. With 3 wrong tries the label
 			// reads "+94".
-			Bonus_Score_Animation.text= ("+" + (100-brojac_netacnih * 2)).ToString();
+			Bonus_Score_Animation.text= "+" + (100-brojac_netacnih * 2);
 
 		}
 		if (brojac_netacnih == 0 && (lista_aktivna.iskoriscena_lista || _koriscen_panel)&&( pomoc_aktivna.text.Length == 0 || !_koriscen_tips)) {
@@ -352,9 +352,9 @@ public class potvrdi_odgovor : MonoBehaviour {
 	/// </summary>
 	public void disableButtons(){			//PROVERAVA SVA POLJA U NIZU DA LI SU IGRANA, U SLUCAJU DA JESU DISSABLE-UJE IH
 		for (int i = 0; i < niz_snimanje.Count; i++) {
-			GameObject Button= GameObject.Find (niz_snimanje [i].odgovor);
-			if (Button != null) {
-				GameObject.Find (niz_snimanje [i].odgovor).GetComponent<Image> ().color = new Color (1f, 1f, 1f, 0.5f);
+			GameObject dugme= GameObject.Find (niz_snimanje [i].odgovor);
+			if (dugme != null) {
+				dugme.GetComponent<Image> ().color = new Color (1f, 1f, 1f, 0.5f);
 				GameObject.Find ("Maska"+niz_snimanje [i].odgovor).GetComponent<Image> ().enabled = true;
 			}
 		}
