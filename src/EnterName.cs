@@ -22,7 +22,7 @@ public class EnterName : MonoBehaviour {
         input_Field.SetActive(true);
         back_button.SetActive(false);
         panel_enterName.SetActive(true);
-        input_field_text.text = potvrdi_odgovor.name;
+        input_field_text.text = potvrdi_odgovor.ime_igraca;
     }
 
     /// <summary>

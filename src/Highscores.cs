@@ -128,7 +128,7 @@ public class Highscores : MonoBehaviour {
         // FormatHighscore strips exactly 7 characters again.
         int random_broj = UnityEngine.Random.Range(1000000, 9999999);
 
-        potvrdi_odgovor.name = name.text;
+        potvrdi_odgovor.ime_igraca = name.text;
 
 
 
@@ -136,7 +136,7 @@ public class Highscores : MonoBehaviour {
         // when uploaded.
         float posto = (zbir / 300.0f) * 100;
 
-        AddNewHighScore(potvrdi_odgovor.name + random_broj, potvrdi_odgovor.score, (int)posto);
+        AddNewHighScore(potvrdi_odgovor.ime_igraca + random_broj, potvrdi_odgovor.score, (int)posto);
         potvrdi_odgovor.SAVE_DATA_Score();
     }
 

@@ -32,7 +32,7 @@ public class potvrdi_odgovor : MonoBehaviour {
 	//stavio da su promenljive static KAKO BI U Pause_panel.cs SKRIPTI mogao da ucitam lv0_score za svaku igru toj nivo 0
 	public static int lv1_score,lv2_score,lv3_score,lv4_score,lv5_score,lv6_score,lv7_score,lv8_score,lv9_score,lv10_score;
 	public static int perfektni;
-	public static string name;
+	public static string ime_igraca;
 	public static float preostalo_vreme;
 
 	private Text curent_Level_score_int;
@@ -776,7 +776,7 @@ public class potvrdi_odgovor : MonoBehaviour {
 		data.potroseni_novcici = potroseni_novcici;
 
 		data.perfektni = perfektni;
-		data.name = name;
+		data.name = ime_igraca;
 		data._vreme_snimanja = _vreme_snimanja;
 
 			serializer.Serialize (file, data);
@@ -819,7 +819,7 @@ public class potvrdi_odgovor : MonoBehaviour {
 			potroseni_novcici = data.potroseni_novcici;
 
 			_vreme_snimanja = data._vreme_snimanja;
-			name = data.name;
+			ime_igraca = data.name;
 		}
 	}
 
