@@ -236,7 +236,7 @@ public class Highscores : MonoBehaviour {
 
             // One row fewer than the entry count is created, so one row must already exist in the
             // scene with the same tags.
-            GameObject novi_element = GameObject.Instantiate(objekat_za_kopiranje1) as GameObject;
+            GameObject novi_element = GameObject.Instantiate(objekat_za_kopiranje1);
             ListaGO.Add(novi_element);
             novi_element.transform.parent = roditelj_objekat1.transform;
 
@@ -273,7 +273,7 @@ public class Highscores : MonoBehaviour {
             int score = int.Parse(entryInfo[1]);
             int posto = int.Parse(entryInfo[2]);
             // Field 4 is shown as the date, field 3 is skipped.
-            string vreme = entryInfo[4].ToString();
+            string vreme = entryInfo[4];
 
             highscoreList[i] = new Highscore(username, score, posto, vreme);
 
