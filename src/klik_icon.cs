@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -78,64 +79,61 @@ public class klik_icon : MonoBehaviour
         {
             return;
         }
-        {
-            potvrdi_odgovor.LOAD_DATA_DALIJEKORISCENA_POMOC();//LOAD ZA KORISCEN PANEL
-            potvrdi_odgovor.LOAD_DATA_DALIJEKORISCEN_TIPS();//LOAD ZA KORISCEN TIPS
-            System.Collections.Generic.List<Data_Save_KoriscenPanel> pomocna_lista = potvrdi_odgovor.niz_snimanje_koriscenpanel;//pomocna lista za KORISCEN PANEL!
-            System.Collections.Generic.List<Data_Save_korisceniTips> pomocna_lista_tips = potvrdi_odgovor.niz_snimanje_koriscen_tips;//pomocna lista za KORISCEN TIPS   
+        potvrdi_odgovor.LOAD_DATA_DALIJEKORISCENA_POMOC();//LOAD ZA KORISCEN PANEL
+        potvrdi_odgovor.LOAD_DATA_DALIJEKORISCEN_TIPS();//LOAD ZA KORISCEN TIPS
+        List<Data_Save_KoriscenPanel> pomocna_lista = potvrdi_odgovor.niz_snimanje_koriscenpanel;//pomocna lista za KORISCEN PANEL!
+        List<Data_Save_korisceniTips> pomocna_lista_tips = potvrdi_odgovor.niz_snimanje_koriscen_tips;//pomocna lista za KORISCEN TIPS   
           
 
-            // The country comes from the name of the second Text found, not from its text.
-            zemlja_za_pomoc = zemlja_kluba[1].name;
-            promenjiva_slika.sprite = sprajt_ikonice.sprite;
-            tacan_odgovor_naPanelu.text = tacan_odgovor;
-            zemlja_iz_koje_je_klub.text = zemlja_za_pomoc;
-            unesen_odgovor.text = string.Empty;
-            // Read before the panel moves in, so the counter label shows this club's count.
-            potvrdi_odgovor.brojac_netacnih = 0;
-            brojac_netacnih_odgovora_za_svaki_klub = potvrdi_odgovor.netacni_odgovori();
-            audio_kontroler.aktiviraj_panel_ukucaj_zvuk();
+        // The country comes from the name of the second Text found, not from its text.
+        zemlja_za_pomoc = zemlja_kluba[1].name;
+        promenjiva_slika.sprite = sprajt_ikonice.sprite;
+        tacan_odgovor_naPanelu.text = tacan_odgovor;
+        zemlja_iz_koje_je_klub.text = zemlja_za_pomoc;
+        unesen_odgovor.text = string.Empty;
+        // Read before the panel moves in, so the counter label shows this club's count.
+        potvrdi_odgovor.brojac_netacnih = 0;
+        brojac_netacnih_odgovora_za_svaki_klub = potvrdi_odgovor.netacni_odgovori();
+        audio_kontroler.aktiviraj_panel_ukucaj_zvuk();
 
 
 
 
 
 
-            start = true;/* START PANEL*/
-            if (brojac_netacnih_odgovora_za_svaki_klub != 0)
-            {
-                brojac_netacnih_odgovora_text.text = "YOU HAVE:  " + brojac_netacnih_odgovora_za_svaki_klub + "  INCORECT ANSWER FOR THIS CLUB";
-            }
-            else {
-                brojac_netacnih_odgovora_text.text = "YOU DO NOT HAVE INCORECT ANSWERS FOR THIS CLUB";
-            }
-
-
-            // A match anywhere in the list sets the flag and ends the loop; a list with no match
-            // clears it, and an empty list leaves the earlier value.
-            for (int i = 0; i < pomocna_lista.Count; i++)//KORISCEN PANEL
-            {
-                if (pomocna_lista[i].polje_kluba_koji_je_koristio_panel == tacan_odgovor_naPanelu.text)
-                {
-                    potvrdi_odgovor._koriscen_panel = true;
-                    break;
-                }
-                else { potvrdi_odgovor._koriscen_panel = false; }
-            }
-            // Same rule as above.
-            for (int i = 0; i < pomocna_lista_tips.Count; i++)//KORISCEN TIPS
-            {
-                if (pomocna_lista_tips[i].polje_kluba_koje_je_koristio_tips == tacan_odgovor_naPanelu.text)
-                {
-                    potvrdi_odgovor._koriscen_tips = true;
-                    break;
-                }
-                else { potvrdi_odgovor._koriscen_tips = false; }
-            }
-            // Shrinks the badge to 0.9 to mark it as the one just opened.
-            transformacija.localScale = new Vector3(0.9f, 0.9f, 0.9f);
-
+        start = true;/* START PANEL*/
+        if (brojac_netacnih_odgovora_za_svaki_klub != 0)
+        {
+            brojac_netacnih_odgovora_text.text = "YOU HAVE:  " + brojac_netacnih_odgovora_za_svaki_klub + "  INCORECT ANSWER FOR THIS CLUB";
         }
+        else {
+            brojac_netacnih_odgovora_text.text = "YOU DO NOT HAVE INCORECT ANSWERS FOR THIS CLUB";
+        }
+
+
+        // A match anywhere in the list sets the flag and ends the loop; a list with no match
+        // clears it, and an empty list leaves the earlier value.
+        for (int i = 0; i < pomocna_lista.Count; i++)//KORISCEN PANEL
+        {
+            if (pomocna_lista[i].polje_kluba_koji_je_koristio_panel == tacan_odgovor_naPanelu.text)
+            {
+                potvrdi_odgovor._koriscen_panel = true;
+                break;
+            }
+            else { potvrdi_odgovor._koriscen_panel = false; }
+        }
+        // Same rule as above.
+        for (int i = 0; i < pomocna_lista_tips.Count; i++)//KORISCEN TIPS
+        {
+            if (pomocna_lista_tips[i].polje_kluba_koje_je_koristio_tips == tacan_odgovor_naPanelu.text)
+            {
+                potvrdi_odgovor._koriscen_tips = true;
+                break;
+            }
+            else { potvrdi_odgovor._koriscen_tips = false; }
+        }
+        // Shrinks the badge to 0.9 to mark it as the one just opened.
+        transformacija.localScale = new Vector3(0.9f, 0.9f, 0.9f);
     }
     void RESETUJ()
     {
