@@ -257,10 +257,7 @@ public class Main_Menu : MonoBehaviour
         // "66%".
         decimal posto = (zbir / 300) * 100;
 
-        int posto1 = (int)posto;
-        
-
-        Labela_procenat.text = posto1.ToString() + "%";
+        Labela_procenat.text = ((int)posto).ToString() + "%";
 
          Labela_Errors.text = potvrdi_odgovor.errors.ToString();
 

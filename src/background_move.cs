@@ -25,7 +25,7 @@ public class background_move : MonoBehaviour
         if(start == true && kraj == false)
         {
             x_osa += brzina * Time.deltaTime;
-            pozadina.transform.position = new Vector3(x_osa, 2, 2);
+            pozadina.position = new Vector3(x_osa, 2, 2);
 
             if(x_osa >= 6)
             {
@@ -40,7 +40,7 @@ public class background_move : MonoBehaviour
             if(kraj = true)
             {
                 x_osa -= brzina * Time.deltaTime;
-                pozadina.transform.position = new Vector3(x_osa, 2, 2);
+                pozadina.position = new Vector3(x_osa, 2, 2);
 
                 if (x_osa <= -6)
                 {
